@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty; the component does nothing when attached.
+/// </summary>
+public class LevelAds : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	
+	
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	
+	
+	
+	
+	}
+}
