@@ -1,5 +1,6 @@
 [global::System.Serializable]
 public partial class PPT : global::UnityEngine.MonoBehaviour {
+    public float speed;
     public void Start() {
     }
     public PPT() => speed = 0.05f;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class GUI : MonoBehaviour {
+public class Gui : MonoBehaviour {
 
 	public GameObject pausebtn;
 	public GameObject pausepannel;
@@ -116,12 +116,11 @@ public void SoundOnOff()
 {
 
 
-	// When true this pauses all audio and clears isMute; Start sets false, so the first call
-	// resumes audio.
-	if(isMute){
+	// Start sets isMute false, so the first press mutes and the next unmutes.
+	if(!isMute){
 
 		AudioListener.pause = true;
-		isMute= false;
+		isMute= true;
 		Soundoff.SetActive(true);
 		Soundon.SetActive(false);
 
@@ -131,7 +130,7 @@ public void SoundOnOff()
 	else
 	{
 			AudioListener.pause = false;
-		isMute= true;
+		isMute= false;
 
 		Soundon.SetActive(true);
 		Soundoff.SetActive(false);
