@@ -129,5 +129,6 @@ public class ScreenTests : EngineTest
         Assert.DoesNotContain(GUI.drawn, d => d.position.Equals(thumbnail));
         Frames(1);
         Assert.Contains(GUI.drawn, d => d.position.Equals(thumbnail));
+        Assert.DoesNotContain("out of bounds", log.ToString());
     }
 }

@@ -27,10 +27,10 @@ public class ScreenCapter : MonoBehaviour
 
     void OnGUI() 	{
 
-        GUI.DrawTexture(new Rect(200, 100, 300, 0), border);
-        GUI.DrawTexture(new Rect(200, 300, 300, 0), border);
-        GUI.DrawTexture(new Rect(200, 60, 2, 0), border);
-        GUI.DrawTexture(new Rect(500, 100, 2, 0), border);
+        GUI.DrawTexture(new Rect(200, 100, 300, 2), border);
+        GUI.DrawTexture(new Rect(200, 300, 300, 2), border);
+        GUI.DrawTexture(new Rect(200, 60, 2, 240), border);
+        GUI.DrawTexture(new Rect(500, 100, 2, 200), border);
 
         //Image
         if (shot)
@@ -44,7 +44,7 @@ public class ScreenCapter : MonoBehaviour
     {
         yield return new WaitForEndOfFrame();
         //Captura e Apply
-        screenCap.ReadPixels(new Rect(150, -10, 800, 800), 10, 10);
+        screenCap.ReadPixels(new Rect(150, 0, 590, 490), 10, 10);
         screenCap.Apply();
         shot = true;
     }

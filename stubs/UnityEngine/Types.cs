@@ -115,11 +115,16 @@ namespace UnityEngine
 
     public enum TextureFormat { ARGB32, RGB24 }
 
-    // There is no screen: ReadPixels and Apply leave the texture as it is.
+    // There is no screen: ReadPixels only checks that the read fits the texture, as the engine does.
     public class Texture2D : Texture
     {
-        public Texture2D(int width, int height, TextureFormat format, bool mipChain) { }
-        public void ReadPixels(Rect source, int destX, int destY) { }
+        readonly int width, height;
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain) { this.width = width; this.height = height; }
+        public void ReadPixels(Rect source, int destX, int destY)
+        {
+            if (source.x < 0 || source.y < 0 || destX + source.width > width || destY + source.height > height)
+                Debug.Log("Trying to read pixel out of bounds");
+        }
         public void Apply() { }
     }
 
