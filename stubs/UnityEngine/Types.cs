@@ -115,7 +115,7 @@ namespace UnityEngine
 
     public enum TextureFormat { ARGB32, RGB24 }
 
-    // There is no screen: ReadPixels only checks that the read fits the texture, as the engine does.
+    // There is no screen: ReadPixels only checks, as the engine does, that the read starts on the screen and fits the texture.
     public class Texture2D : Texture
     {
         readonly int width, height;
