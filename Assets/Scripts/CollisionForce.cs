@@ -22,7 +22,7 @@ public class CollisionForce : MonoBehaviour {
          
 
         }
-        else if ((coll.gameObject.tag == "EnemyCube"))
+        else if (coll.gameObject.tag == "EnemyCube")
         {
       
         }

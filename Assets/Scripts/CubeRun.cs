@@ -14,14 +14,14 @@ public class CubeRun : MonoBehaviour {
 		if(Input.GetKeyDown(KeyCode.LeftArrow))
 		{
 			Vector3 Temp = transform.position;
-			Temp.x -= (1);
+			Temp.x -= 1;
 			transform.position = Temp;
 		}
 		
 		if(Input.GetKeyDown(KeyCode.RightArrow))
 		{
 			Vector3 Temp = transform.position;
-			Temp.x += (1);
+			Temp.x += 1;
 			transform.position = Temp;
 		}
 		
