@@ -14,7 +14,7 @@ public abstract class EngineTest
     {
         EngineHost.Reset();
         EngineHost.Scenes = Scenes.Names;
-        SpawmPoint.startegssfalling = false;
+        SpawmPoint.startEggsFalling = false;
         AdsManager.Instance.bannerAtTopCenter = false;
         System.Console.SetOut(log);
     }

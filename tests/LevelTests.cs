@@ -20,7 +20,7 @@ public class LevelTests : EngineTest
         Frames(20);
         Assert.DoesNotContain(EngineHost.Objects, g => g.name.EndsWith("(Clone)"));
 
-        SpawmPoint.startegssfalling = true;
+        SpawmPoint.startEggsFalling = true;
         Frames(15);
         var egg = Assert.Single(EngineHost.Objects, g => g.name.EndsWith("(Clone)"));
         Assert.Contains(spawn.eggs, e => e.tag == egg.tag && egg.GetComponent<Ground>() != null);
@@ -126,13 +126,13 @@ public class LevelTests : EngineTest
         var score = Level("l1");
         Frames(39);
         Assert.True(score.LevelInstruction.activeSelf);
-        Assert.False(SpawmPoint.startegssfalling);
+        Assert.False(SpawmPoint.startEggsFalling);
         Frames(2);
         Assert.False(score.LevelInstruction.activeSelf);
-        Assert.True(SpawmPoint.startegssfalling);
+        Assert.True(SpawmPoint.startEggsFalling);
 
-        SpawmPoint.startegssfalling = false;
+        SpawmPoint.startEggsFalling = false;
         Level("endless");
-        Assert.True(SpawmPoint.startegssfalling);
+        Assert.True(SpawmPoint.startEggsFalling);
     }
 }

@@ -27,7 +27,7 @@ public class LuckScore : MonoBehaviour
 	public AudioClip EggCatch,gameoversound,levelcompsound;
 	public GameObject silentMusic;
     public GameObject gameover;
-    int timers;
+    int secondsLeft;
 	/// <summary>
 	/// Seconds left. Update counts this down, and the run is lost when its integer part reaches 0.
 	/// </summary>
@@ -57,7 +57,7 @@ public class LuckScore : MonoBehaviour
         {
             score = 0;
             PlayerPrefs.SetInt("Score1", 0);
-            SpawmPoint.startegssfalling = true;
+            SpawmPoint.startEggsFalling = true;
         }
         else
         {
@@ -88,12 +88,12 @@ public class LuckScore : MonoBehaviour
         highText.text = "  " + PlayerPrefs.GetInt("HighScore1", 0);
        
        
-        text.text = " " + timers;
+        text.text = " " + secondsLeft;
 		
         timer -= Time.deltaTime ;
 		// The cast truncates, so 0.9 s left gives 0 and triggers the time-out check below. A timer
 		// of 10 shows 9 after the first frame.
-		timers = (int)timer;
+		secondsLeft = (int)timer;
 
 		if (score >= scoreTarget) 
 		{
@@ -224,7 +224,7 @@ public class LuckScore : MonoBehaviour
 		}
 
 		// adlock makes the lose block run only once.
-		if (timers == 0 && score !=scoreTarget && adlock == false)
+		if (secondsLeft == 0 && score !=scoreTarget && adlock == false)
 		{
 
             AdsManager.Instance.ShowInterstitial_1st();
@@ -273,7 +273,7 @@ public class LuckScore : MonoBehaviour
             gameover.SetActive(true);
             Destroy(coll.gameObject);
             // Time stops 0.2 s of scaled time after the hit, not at once.
-            StartCoroutine(waitime());
+            StartCoroutine(WaitTime());
         }
 
         if (coll.gameObject.tag == "DesiEgg") {
@@ -311,7 +311,7 @@ public class LuckScore : MonoBehaviour
         
 	}
 
-    IEnumerator waitime()
+    IEnumerator WaitTime()
     {
         yield return new WaitForSeconds(0.2f);
         Time.timeScale = 0;
@@ -324,7 +324,7 @@ public class LuckScore : MonoBehaviour
     {
         LevelInstruction.SetActive(true);
         yield return new WaitForSeconds(4f);
-        SpawmPoint.startegssfalling = true;
+        SpawmPoint.startEggsFalling = true;
         LevelInstruction.SetActive(false);
     }
 

@@ -7,7 +7,7 @@ public class SpawmPoint : MonoBehaviour
     /// <summary>
     /// Static, so its value carries across scene loads. LuckScore sets it to true.
     /// </summary>
-    public static bool startegssfalling=false;
+    public static bool startEggsFalling=false;
 
     public float spawmTimer = 1.5f;
  
@@ -29,14 +29,14 @@ public class SpawmPoint : MonoBehaviour
 
     void SpawmEggs()
     {
-        if (startegssfalling == true)
+        if (startEggsFalling == true)
         {
             
-                // The integer Random.Range excludes the upper bound, so a and b are always valid
+                // The integer Random.Range excludes the upper bound, so both are always valid
                 // indices.
-                int a = Random.Range(0, spawmPoints.Length);
-                int b = Random.Range(0, eggs.Length);
-                Instantiate(eggs[b], spawmPoints[a].position, spawmPoints[a].rotation);
+                int point = Random.Range(0, spawmPoints.Length);
+                int egg = Random.Range(0, eggs.Length);
+                Instantiate(eggs[egg], spawmPoints[point].position, spawmPoints[point].rotation);
             
       
         }
