@@ -1,4 +1,4 @@
-// The start: plays the engine's and the player's part, from the menu to the end of the endless
+// Plays the engine's and the player's part, from the menu to the end of the endless
 // level. Every rule stays in the scripts.
 using System;
 using System.Collections.Generic;
